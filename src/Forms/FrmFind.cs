@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using MyLauncher.Classes;
-using MyLauncher.Const;
 using MyLauncher.Map;
 using static MyLauncher.Forms.FrmFind.RunTarget;
 using System.Drawing;

@@ -1,6 +1,6 @@
 using System.Drawing;
-using MyLauncher.Forms.ColumnDataSet;
-using MyLauncher.Forms.GroupDataSet;
+using static MyLauncher.Forms.ColumnDataSet;
+using static MyLauncher.Forms.GroupDataSet;
 
 namespace MyLauncher.Map
 {

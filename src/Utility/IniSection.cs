@@ -38,6 +38,8 @@ namespace MyLauncher.Utility
     //////////////////////////////////////////////////////////////
     public class IniSection : ArrayList
     {
+        public string Name { get; set; }
+
         /// <summary>
         /// Hides ArrayList's object indexer. Items added through an ArrayList reference are not
         /// checked, and reading one that is not an IniItem throws InvalidCastException.

@@ -91,7 +91,7 @@ namespace MyLauncher.Utility
         {
             string extension = Path.GetExtension(path).ToLower();
 
-            var setting = new MyLauncher.Setting.SystemSetting();
+            var setting = new SystemSetting();
 
             // The extension is lowercased before comparison, so LinkExtra must be lowercase to
             // match.

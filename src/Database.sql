@@ -1,0 +1,59 @@
+-- MyLauncher's database: the four tables and their default rows.
+CREATE TABLE ItemTable (level INTEGER NOT NULL, cellIndex INTEGER NOT NULL, columnIndex INTEGER NOT NULL, cellNote TEXT, cellIcon BLOB, path TEXT, type INTEGER NOT NULL, PRIMARY KEY (level, cellIndex));
+CREATE TABLE GroupTable (level INTEGER NOT NULL, columnIndex INTEGER NOT NULL, tagNote TEXT, backgroundColor INTEGER, borderColor INTEGER, tagFaceColor INTEGER, tagNoteColor INTEGER, cellFaceColor INTEGER, cellNoteColor INTEGER, currentCellColor INTEGER, PRIMARY KEY (level, columnIndex));
+CREATE TABLE ColumnTable (columnIndex INTEGER PRIMARY KEY, backgroundColor INTEGER NOT NULL, borderColor INTEGER NOT NULL, tagFaceColor INTEGER NOT NULL, tagNoteColor INTEGER NOT NULL, cellFaceColor INTEGER NOT NULL, cellNoteColor INTEGER NOT NULL, currentCellColor INTEGER NOT NULL);
+CREATE TABLE KeyTable (keyCode INTEGER PRIMARY KEY, category INTEGER NOT NULL, "index" INTEGER NOT NULL, keyFace TEXT NOT NULL);
+
+-- Colours are packed ARGB numbers (Color.ToArgb), one hue per column.
+INSERT INTO ColumnTable VALUES (0, -12642023, -2604735, -19790, -1719357, -19790, -1719357, -1);
+INSERT INTO ColumnTable VALUES (1, -12636135, -2581439, -8014, -1714237, -8014, -1714237, -1);
+INSERT INTO ColumnTable VALUES (2, -13091047, -4532159, -1048654, -2169405, -1048654, -2169405, -1);
+INSERT INTO ColumnTable VALUES (3, -14598375, -10495935, -4063310, -3545661, -4063310, -3545661, -1);
+INSERT INTO ColumnTable VALUES (4, -15122648, -12461955, -5046319, -3938864, -5046319, -3938864, -1);
+INSERT INTO ColumnTable VALUES (5, -15122625, -12461864, -5046273, -3938843, -5046273, -3938843, -1);
+INSERT INTO ColumnTable VALUES (6, -15128513, -12485160, -5058049, -3944219, -5058049, -3944219, -1);
+INSERT INTO ColumnTable VALUES (7, -14608065, -10534440, -4082945, -3554331, -4082945, -3554331, -1);
+INSERT INTO ColumnTable VALUES (8, -13100737, -4570664, -1068289, -2178075, -1068289, -2178075, -1);
+INSERT INTO ColumnTable VALUES (9, -12642000, -2604644, -19744, -1719337, -19744, -1719337, -1);
+
+-- Category 0: column keys 1...9, 0; category 1: item keys by cell index (row * 10 + column).
+INSERT INTO KeyTable VALUES (49, 0, 0, '1');
+INSERT INTO KeyTable VALUES (50, 0, 1, '2');
+INSERT INTO KeyTable VALUES (51, 0, 2, '3');
+INSERT INTO KeyTable VALUES (52, 0, 3, '4');
+INSERT INTO KeyTable VALUES (53, 0, 4, '5');
+INSERT INTO KeyTable VALUES (54, 0, 5, '6');
+INSERT INTO KeyTable VALUES (55, 0, 6, '7');
+INSERT INTO KeyTable VALUES (56, 0, 7, '8');
+INSERT INTO KeyTable VALUES (57, 0, 8, '9');
+INSERT INTO KeyTable VALUES (48, 0, 9, '0');
+INSERT INTO KeyTable VALUES (81, 1, 0, 'Q');
+INSERT INTO KeyTable VALUES (87, 1, 1, 'W');
+INSERT INTO KeyTable VALUES (69, 1, 2, 'E');
+INSERT INTO KeyTable VALUES (82, 1, 3, 'R');
+INSERT INTO KeyTable VALUES (84, 1, 4, 'T');
+INSERT INTO KeyTable VALUES (89, 1, 5, 'Y');
+INSERT INTO KeyTable VALUES (85, 1, 6, 'U');
+INSERT INTO KeyTable VALUES (73, 1, 7, 'I');
+INSERT INTO KeyTable VALUES (79, 1, 8, 'O');
+INSERT INTO KeyTable VALUES (80, 1, 9, 'P');
+INSERT INTO KeyTable VALUES (65, 1, 10, 'A');
+INSERT INTO KeyTable VALUES (83, 1, 11, 'S');
+INSERT INTO KeyTable VALUES (68, 1, 12, 'D');
+INSERT INTO KeyTable VALUES (70, 1, 13, 'F');
+INSERT INTO KeyTable VALUES (71, 1, 14, 'G');
+INSERT INTO KeyTable VALUES (72, 1, 15, 'H');
+INSERT INTO KeyTable VALUES (74, 1, 16, 'J');
+INSERT INTO KeyTable VALUES (75, 1, 17, 'K');
+INSERT INTO KeyTable VALUES (76, 1, 18, 'L');
+INSERT INTO KeyTable VALUES (186, 1, 19, ';');
+INSERT INTO KeyTable VALUES (90, 1, 20, 'Z');
+INSERT INTO KeyTable VALUES (88, 1, 21, 'X');
+INSERT INTO KeyTable VALUES (67, 1, 22, 'C');
+INSERT INTO KeyTable VALUES (86, 1, 23, 'V');
+INSERT INTO KeyTable VALUES (66, 1, 24, 'B');
+INSERT INTO KeyTable VALUES (78, 1, 25, 'N');
+INSERT INTO KeyTable VALUES (77, 1, 26, 'M');
+INSERT INTO KeyTable VALUES (188, 1, 27, ',');
+INSERT INTO KeyTable VALUES (190, 1, 28, '.');
+INSERT INTO KeyTable VALUES (191, 1, 29, '/');

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+namespace MyLauncher
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Setting.Load();
+            Application.EnableVisualStyles();
+        }
+    }
+}

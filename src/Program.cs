@@ -10,6 +10,8 @@ namespace MyLauncher
         {
             Setting.Load();
             Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Forms.FrmMain());
         }
     }
 }

@@ -162,6 +162,7 @@ namespace MyLauncher.Forms
             this.Name = "Cell";
             this.Size = new System.Drawing.Size(104, 164);
             this.MouseEnter += new System.EventHandler(this.Cell_MouseEnter);
+            this.MouseLeave += new System.EventHandler(this.Cell_MouseLeave);
             ((System.ComponentModel.ISupportInitialize)(this.picIcon)).EndInit();
             this.shortcutMenu.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -60,12 +60,16 @@ namespace MyLauncher.Map
                     // program and options again below.
                     path = SystemUtility.GetRefferingSource(path);
                 }
-                else if (SystemUtility.IsUrl(application))  // urlを指定した場合
+                else if (Path.GetExtension(application).ToLower() == ".url")  // インターネットショートカットを指定した場合
                 {
                     // For an internet-shortcut file the URL key of the InternetShortcut section
-                    // becomes the new path.
+                    // becomes the new path, and a web address is started as an address.
                     IniFile ini = new IniFile(path);
                     path = ini.ReadString("InternetShortcut", "URL");
+                    if (SystemUtility.IsUrl(path))
+                    {
+                        return Process.Start(path);
+                    }
                 }
 
                 // A null path here means the shortcut or internet-shortcut gave no target, and

@@ -1,0 +1,366 @@
+using MyLauncher.Forms.ColumnDataSetTableAdapters;
+using MyLauncher.Forms.GroupDataSetTableAdapters;
+using MyLauncher.Forms.ItemDataSetTableAdapters;
+using MyLauncher.Item;
+using MyLauncher.Map;
+using MyLauncher.Utility;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Media;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace MyLauncher.Forms
+{
+    // メイン画面：タイトルバー、列のタグ、現在のレベルのセル
+    public partial class FrmMain : Form
+    {
+        private const int CELL_WIDTH = 100;
+        private const int CELL_HEIGHT = 120;
+        private const int TAG_HEIGHT = 72;
+        private const int ICON_SIZE = 48;
+
+        // ファンクションキーとタイトルバーのメニューの対応
+        private static readonly Dictionary<Keys, TitleBarShortcutMenuEffect> shortcutKeys = new Dictionary<Keys, TitleBarShortcutMenuEffect>
+        {
+            { Keys.F1, TitleBarShortcutMenuEffect.USER_SETTING },
+            { Keys.F2, TitleBarShortcutMenuEffect.COLUMN_SETTING },
+            { Keys.F3, TitleBarShortcutMenuEffect.GROUP_SETTING },
+            { Keys.F5, TitleBarShortcutMenuEffect.FIND },
+            { Keys.F6, TitleBarShortcutMenuEffect.SAVE_THEME },
+            { Keys.F7, TitleBarShortcutMenuEffect.LOAD_THEME },
+        };
+
+        [DllImport("user32.dll")]
+        private static extern short GetAsyncKeyState(Keys key);
+
+        private readonly SystemSetting systemSetting = new SystemSetting();
+        private readonly ItemTableTableAdapter itemAdapter = new ItemTableTableAdapter();
+        private readonly GroupTableTableAdapter groupAdapter = new GroupTableTableAdapter();
+        private readonly ColumnTableTableAdapter columnAdapter = new ColumnTableTableAdapter();
+        private readonly KeyMap keyMap = new KeyMap();
+        private readonly ItemMap itemMap = new ItemMap(new ItemDataSet.ItemTableDataTable());
+        private readonly GroupMap groupMap;
+        private readonly Tag[] tags;
+        private readonly Cell[] cells;
+        private MouseEventWatcher mouseEventWatcher;
+
+        private int currentLevel;
+        private int currentColumn;
+
+        public FrmMain()
+        {
+            InitializeComponent();
+
+            var columnTable = new ColumnDataSet.ColumnTableDataTable();
+            columnAdapter.Fill(columnTable);
+            groupMap = new GroupMap(columnTable, new GroupDataSet.GroupTableDataTable());
+
+            string[] tagFaces = KeyMap.getFaces(CategoryType.Column, systemSetting.ColCount);
+            tags = new Tag[systemSetting.ColCount];
+            for (int i = 0; i < tags.Length; i++)
+            {
+                var tag = new Tag { TagFace = tagFaces[i] };
+                tag.MouseClick += tag_MouseClick;
+                tag.TagEditSelect += tag_TagEditSelect;
+                timerBlink.Tick += tag.timerBlink_Ticked;
+                tags[i] = tag;
+            }
+
+            string[] cellFaces = KeyMap.getFaces(CategoryType.Item, systemSetting.ColCount * systemSetting.RowCount);
+            cells = new Cell[cellFaces.Length];
+            for (int i = 0; i < cells.Length; i++)
+            {
+                var cell = new Cell { CellFace = cellFaces[i] };
+                cell.SingleClick += (sender, e) => doItem(Array.IndexOf(cells, sender));
+                cell.CellDoSelect += (sender, e) => doItem(Array.IndexOf(cells, sender));
+                cell.CellSetCurrent += sender => setCurrentColumn(Array.IndexOf(cells, sender) % systemSetting.ColCount);
+                cell.CellEditSelect += cell_CellEditSelect;
+                cell.CellDeleteSelect += cell_CellDeleteSelect;
+                cell.CellCopySelect += cell_CellCopySelect;
+                cell.CellCutSelect += cell_CellCutSelect;
+                cell.CellPasteSelect += cell_CellPasteSelect;
+                cell.CellOpenPathSelect += cell_CellOpenPathSelect;
+                cell.CellGetAssociatedCommandSelect += cell_CellGetAssociatedCommandSelect;
+                cell.CellRightClick += cell_CellRightClick;
+                cells[i] = cell;
+            }
+            Controls.AddRange(tags);
+            Controls.AddRange(cells);
+
+            applyUserSetting();
+            showFirstGroup();
+
+            // 表示キー、デスクトップのダブルクリック、中ボタンはWindowsのuser32を使う
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                timerShowKey.Start();
+                mouseEventWatcher = new MouseEventWatcher();
+                mouseEventWatcher.DesktopDoubleclicked = (sender, e) => { if (Setting.UserSetting.DesktopDoubleClickEnabled) showWindow(); };
+                mouseEventWatcher.MiddleClicked = (sender, e) => { if (Setting.UserSetting.MouseMiddleButtonEnabled) showWindow(); };
+            }
+        }
+
+        // 設定（フォント、枠、不透明度、最前面）を画面に反映する
+        private void applyUserSetting()
+        {
+            UserSetting setting = Setting.UserSetting;
+            int inner = setting.BorderMargin + (int)Math.Ceiling(setting.BorderWidth) + 2;
+            int top = titleBar.Height;
+
+            titleBar.Width = tags.Length * CELL_WIDTH;
+            for (int i = 0; i < tags.Length; i++)
+            {
+                Tag tag = tags[i];
+                tag.SetBounds(i * CELL_WIDTH, top, CELL_WIDTH, TAG_HEIGHT);
+                tag.TagFaceFont = setting.TagFaceFont;
+                tag.TagNoteFont = setting.TagNoteFont;
+                tag.TagFaceLeft = tag.TagNoteLeft = inner;
+                tag.TagFaceWidth = tag.TagNoteWidth = CELL_WIDTH - inner * 2;
+                tag.TagFaceTop = inner;
+                tag.TagFaceHeight = (TAG_HEIGHT - inner * 2) * 3 / 5;
+                tag.TagNoteTop = tag.TagFaceTop + tag.TagFaceHeight;
+                tag.TagNoteHeight = TAG_HEIGHT - inner - tag.TagNoteTop;
+            }
+
+            top += TAG_HEIGHT;
+            for (int i = 0; i < cells.Length; i++)
+            {
+                Cell cell = cells[i];
+                cell.SetBounds((i % tags.Length) * CELL_WIDTH, top + (i / tags.Length) * CELL_HEIGHT, CELL_WIDTH, CELL_HEIGHT);
+                cell.CellFaceFont = setting.CellFaceFont;
+                cell.CellNoteFont = setting.CellNoteFont;
+                cell.CellFaceLeft = cell.CellNoteLeft = inner;
+                cell.CellFaceWidth = cell.CellNoteWidth = CELL_WIDTH - inner * 2;
+                cell.CellFaceTop = inner;
+                cell.CellFaceHeight = CELL_HEIGHT / 4;
+                cell.CellIconWidth = cell.CellIconHeight = ICON_SIZE;
+                cell.CellIconLeft = (CELL_WIDTH - ICON_SIZE) / 2;
+                cell.CellIconTop = cell.CellFaceTop + cell.CellFaceHeight;
+                cell.CellNoteTop = cell.CellIconTop + ICON_SIZE;
+                cell.CellNoteHeight = CELL_HEIGHT - inner - cell.CellNoteTop;
+            }
+            ClientSize = new Size(titleBar.Width, top + (cells.Length / tags.Length) * CELL_HEIGHT);
+
+            Opacity = setting.OpacityRate;
+            TopMost = setting.IsTopMost;
+            applyColors();
+        }
+
+        // 列ごとの配色を反映して再描画する
+        private void applyColors()
+        {
+            for (int i = 0; i < cells.Length; i++)
+            {
+                int column = i % tags.Length;
+                Cell cell = cells[i];
+                cell.BorderColor = groupMap.GetBorderColor(column);
+                cell.CurrentColor = groupMap.GetCurrentCellColor(column);
+                cell.CellFaceColor = groupMap.GetCellFaceColor(column);
+                cell.CellNoteColor = groupMap.GetCellNoteColor(column);
+                cell.updateView();
+            }
+            for (int i = 0; i < tags.Length; i++)
+            {
+                Tag tag = tags[i];
+                tag.BackColor = groupMap.GetBackgroundColor(i);
+                tag.BorderColor = groupMap.GetBorderColor(i);
+                tag.FocusColor = groupMap.GetCurrentCellColor(i);
+                tag.TagFaceColor = groupMap.GetTagFaceColor(i);
+                tag.TagNoteColor = groupMap.GetTagNoteColor(i);
+                tag.updateView();
+            }
+            titleBar.DrawColor = groupMap.GetBorderColor(currentColumn);
+            titleBar.updateView();
+        }
+
+        // 設定で指定されたレベルと列を表示する
+        private void showFirstGroup()
+        {
+            UserSetting setting = Setting.UserSetting;
+            bool isFixed = setting.FirstShowGroupType == FirstShowGroupType.FIXED;
+            showLevel(isFixed ? setting.FixedFirstShowLevel : setting.LastShowLevel);
+            setCurrentColumn(isFixed ? setting.FixedFirstColumnGroupId : setting.LastShowColumnIndex);
+        }
+
+        // 指定したレベルのタイトルとアイテムを表示する
+        private void showLevel(int level)
+        {
+            currentLevel = level;
+            var groupTable = new GroupDataSet.GroupTableDataTable();
+            groupAdapter.FillByLevel(groupTable, level);
+            groupMap.RemakeGroup(groupTable);
+            for (int i = 0; i < tags.Length; i++)
+            {
+                tags[i].TagNote = groupMap.GetTagNote(i);
+            }
+
+            var itemTable = new ItemDataSet.ItemTableDataTable();
+            itemAdapter.FillByLevel(itemTable, level);
+            itemMap.RemakeItems(itemTable);
+            for (int i = 0; i < cells.Length; i++)
+            {
+                updateCell(i);
+            }
+
+            titleBar.level_changed(level);
+            Setting.UserSetting.level_changed(level);
+        }
+
+        private void updateCell(int index)
+        {
+            CellData data = itemMap.GetCellData(index);
+            if (data == null)
+            {
+                cells[index].ClearData();
+                return;
+            }
+            cells[index].CellNote = data.Note;
+            cells[index].CellIconBytes = data.Icon;
+        }
+
+        // 列をカレントにする：タグが点滅し、タイトルバーが列の色になる
+        private void setCurrentColumn(int column)
+        {
+            tags[currentColumn].IsCurrent = false;
+            tags[currentColumn].updateView();
+            tags[column].IsCurrent = true;
+            tags[column].updateView();
+            currentColumn = column;
+            titleBar.DrawColor = groupMap.GetBorderColor(column);
+            titleBar.updateView();
+            Setting.UserSetting.column_changed(column, groupMap.GetBackgroundColor(column), groupMap.GetBorderColor(column));
+        }
+
+        // セルのアイテムを実行する。空のセルは何もしない
+        private void doItem(int index)
+        {
+            if (itemMap.GetItem(index) == null)
+            {
+                return;
+            }
+            try
+            {
+                itemMap.DoItem(index);
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(this, Msg.Message(e.Message), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void FrmMain_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Setting.UserSetting.HideKeyPattern.GetKey())
+            {
+                hideWindow();
+            }
+            else if (shortcutKeys.ContainsKey(e.KeyCode))
+            {
+                titleBar_ShortcutMenuItemSelected(shortcutKeys[e.KeyCode]);
+            }
+            else if (keyMap.isContain((int)e.KeyCode))
+            {
+                int index = keyMap.getIndexOfCategory((int)e.KeyCode);
+                if (keyMap.getCategory((int)e.KeyCode) == CategoryType.Column)
+                {
+                    setCurrentColumn(index);
+                }
+                else
+                {
+                    doItem(index);
+                }
+            }
+        }
+
+        private void titleBar_ShortcutMenuItemSelected(TitleBarShortcutMenuEffect effect)
+        {
+            switch (effect)
+            {
+                case TitleBarShortcutMenuEffect.HIDE:
+                    hideWindow();
+                    break;
+                case TitleBarShortcutMenuEffect.QUIT:
+                    Close();
+                    break;
+            }
+        }
+
+        private void tag_MouseClick(object sender, MouseEventArgs e)
+        {
+            setCurrentColumn(Array.IndexOf(tags, sender));
+        }
+
+        private void hideWindow()
+        {
+            timerFade.Stop();
+            Hide();
+        }
+
+        // 設定の位置・グループで表示する。アニメーションが有効ならフェードインする
+        private void showWindow()
+        {
+            if (Visible)
+            {
+                return;
+            }
+            UserSetting setting = Setting.UserSetting;
+            showFirstGroup();
+            if (setting.ShowPositionPattern == ShowPosition.MOUSE_CURSOR)
+            {
+                Location = new Point(Cursor.Position.X - Width / 2, Cursor.Position.Y - Height / 2);
+            }
+            else if (setting.ShowPositionPattern == ShowPosition.SCREEN_CENTER)
+            {
+                Rectangle screen = Screen.FromPoint(Cursor.Position).WorkingArea;
+                Location = new Point(screen.Left + (screen.Width - Width) / 2, screen.Top + (screen.Height - Height) / 2);
+            }
+            if (setting.SoundEffectEnabled)
+            {
+                SystemSounds.Asterisk.Play();
+            }
+            Opacity = setting.IsAnimatable ? 0 : setting.OpacityRate;
+            Show();
+            Activate();
+            if (setting.IsAnimatable)
+            {
+                timerFade.Start();
+            }
+        }
+
+        private void timerFade_Tick(object sender, EventArgs e)
+        {
+            Opacity = Math.Min(Opacity + 0.1, Setting.UserSetting.OpacityRate);
+            if (Opacity >= Setting.UserSetting.OpacityRate)
+            {
+                timerFade.Stop();
+            }
+        }
+
+        // 表示キー（左右両方）が押されたら表示する
+        private void timerShowKey_Tick(object sender, EventArgs e)
+        {
+            ShowKey showKey = Setting.UserSetting.ShowKeyPattern;
+            if ((GetAsyncKeyState(showKey.FirstKey()) & 0x8000) != 0 && (GetAsyncKeyState(showKey.SecondKey()) & 0x8000) != 0)
+            {
+                showWindow();
+            }
+        }
+
+        private void FrmMain_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Setting.Save();
+        }
+
+        private void tag_TagEditSelect(object sender, EventArgs e) { }
+        private void cell_CellEditSelect(object sender, EventArgs e) { }
+        private void cell_CellDeleteSelect(object sender, EventArgs e) { }
+        private void cell_CellCopySelect(object sender, EventArgs e) { }
+        private void cell_CellCutSelect(object sender, EventArgs e) { }
+        private void cell_CellPasteSelect(object sender, EventArgs e) { }
+        private void cell_CellOpenPathSelect(object sender, EventArgs e) { }
+        private void cell_CellGetAssociatedCommandSelect(Cell cell) { }
+        private void cell_CellRightClick(Cell cell, ContextMenuStrip shortcutMenu) { }
+    }
+}

@@ -6,7 +6,9 @@ using MyLauncher.Map;
 using MyLauncher.Utility;
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Media;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -49,6 +51,11 @@ namespace MyLauncher.Forms
         private int currentLevel;
         private int currentColumn;
 
+        // コピー・切り取りしたアイテム。切り取りなら元のレベルとセル（cutLevelが-1ならコピー）
+        private CellData copiedData;
+        private int cutLevel = -1;
+        private int cutIndex;
+
         public FrmMain()
         {
             InitializeComponent();
@@ -84,6 +91,8 @@ namespace MyLauncher.Forms
                 cell.CellOpenPathSelect += cell_CellOpenPathSelect;
                 cell.CellGetAssociatedCommandSelect += cell_CellGetAssociatedCommandSelect;
                 cell.CellRightClick += cell_CellRightClick;
+                cell.DragEnter += cell_DragEnter;
+                cell.DragDrop += cell_DragDrop;
                 cells[i] = cell;
             }
             Controls.AddRange(tags);
@@ -354,13 +363,116 @@ namespace MyLauncher.Forms
         }
 
         private void tag_TagEditSelect(object sender, EventArgs e) { }
-        private void cell_CellEditSelect(object sender, EventArgs e) { }
-        private void cell_CellDeleteSelect(object sender, EventArgs e) { }
-        private void cell_CellCopySelect(object sender, EventArgs e) { }
-        private void cell_CellCutSelect(object sender, EventArgs e) { }
-        private void cell_CellPasteSelect(object sender, EventArgs e) { }
-        private void cell_CellOpenPathSelect(object sender, EventArgs e) { }
-        private void cell_CellGetAssociatedCommandSelect(Cell cell) { }
-        private void cell_CellRightClick(Cell cell, ContextMenuStrip shortcutMenu) { }
+
+        // ファイル、フォルダ、アドレス（テキスト）のドロップを受け付ける
+        private void cell_DragEnter(object sender, DragEventArgs e)
+        {
+            bool accepted = e.Data.GetDataPresent(DataFormats.FileDrop) || e.Data.GetDataPresent(DataFormats.Text);
+            e.Effect = accepted ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        private void cell_DragDrop(object sender, DragEventArgs e)
+        {
+            int index = Array.IndexOf(cells, sender);
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                string path = ((string[])e.Data.GetData(DataFormats.FileDrop))[0];
+                storeItem(index, path, Path.GetFileNameWithoutExtension(path));
+            }
+            else
+            {
+                string address = ((string)e.Data.GetData(DataFormats.Text)).Trim();
+                storeItem(index, address, address);
+            }
+        }
+
+        // 現在のレベルのセルにアイテムを登録して表示する
+        private void storeItem(int index, string path, string note)
+        {
+            itemAdapter.InsertQuery(currentLevel, index, index % tags.Length, note,
+                FrmCellSetting.GetIconBytes(path), path, (int)Item.Item.GetItemTypeFromPath(path));
+            showLevel(currentLevel);
+        }
+
+        private void cell_CellEditSelect(object sender, EventArgs e)
+        {
+            int index = Array.IndexOf(cells, sender);
+            using (var dialog = new FrmCellSetting(cells[index].CellFace, itemMap.GetCellData(index)))
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    storeItem(index, dialog.ItemPath, dialog.ItemNote);
+                }
+            }
+        }
+
+        private void cell_CellDeleteSelect(object sender, EventArgs e)
+        {
+            int index = Array.IndexOf(cells, sender);
+            itemAdapter.DeleteQuery(currentLevel, index);
+            itemMap.ClearItem(index);
+            cells[index].ClearData();
+        }
+
+        private void cell_CellCopySelect(object sender, EventArgs e)
+        {
+            copiedData = itemMap.GetCellData(Array.IndexOf(cells, sender));
+            cutLevel = -1;
+        }
+
+        private void cell_CellCutSelect(object sender, EventArgs e)
+        {
+            cutIndex = Array.IndexOf(cells, sender);
+            copiedData = itemMap.GetCellData(cutIndex);
+            cutLevel = currentLevel;
+        }
+
+        // コピーしたアイテムを貼り付ける。切り取ったアイテムは元のセルから消える
+        private void cell_CellPasteSelect(object sender, EventArgs e)
+        {
+            int index = Array.IndexOf(cells, sender);
+            itemAdapter.InsertQuery(currentLevel, index, index % tags.Length, copiedData.Note, copiedData.Icon, copiedData.Path, (int)copiedData.Type);
+            if (cutLevel >= 0 && (cutLevel != currentLevel || cutIndex != index))
+            {
+                itemAdapter.DeleteQuery(cutLevel, cutIndex);
+                copiedData = null;
+            }
+            cutLevel = -1;
+            showLevel(currentLevel);
+        }
+
+        // アイテムのプログラムがあるフォルダ（フォルダならそのフォルダ）を開く
+        private void cell_CellOpenPathSelect(object sender, EventArgs e)
+        {
+            CellData data = itemMap.GetCellData(Array.IndexOf(cells, sender));
+            string program = SystemUtility.GetProgramFromCommandline(data.Path);
+            string folder = data.Type == ItemType.FOLDER ? program : Path.GetDirectoryName(program);
+            try
+            {
+                Process.Start(folder);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, Msg.Message(folder + "を開けません: " + ex.Message), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void cell_CellGetAssociatedCommandSelect(Cell cell)
+        {
+            string path = itemMap.GetCellData(Array.IndexOf(cells, cell)).Path;
+            string command = FileExtension.FindAssociatedCommand(SystemUtility.GetProgramFromCommandline(path) ?? path);
+            MessageBox.Show(this, command.Length == 0 ? "関連付けが見つかりません" : command, Text);
+        }
+
+        // メニューを開く前に：貼り付けはコピー済みのとき、コピー等はアイテムがあるときだけ有効
+        private void cell_CellRightClick(Cell cell, ContextMenuStrip shortcutMenu)
+        {
+            bool hasItem = itemMap.GetItem(Array.IndexOf(cells, cell)) != null;
+            shortcutMenu.Items[Cell.PASTE_MENU_INDEX].Enabled = copiedData != null;
+            foreach (int index in new[] { Cell.COPY_MENU_INDEX, Cell.CUT_MENU_INDEX, Cell.OPEN_PATH_MENU_INDEX, Cell.GET_ASSOCIATE_INDEX })
+            {
+                shortcutMenu.Items[index].Enabled = hasItem;
+            }
+        }
     }
 }

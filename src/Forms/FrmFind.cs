@@ -242,9 +242,9 @@ namespace MyLauncher.Forms
 
                 // 列ノートを取得
                 var rows = this.groupDataSet.GroupTable.Where(x => x.level == dsRow.level && x.columnIndex == dsRow.columnIndex);
-                // Takes the tagNote of the first group row with the same level and columnIndex.
-                // ElementAt(0) throws if no group row matches.
-                gridRow.Cells["tagNote"].Value = rows.ElementAt(0)["tagNote"];
+                // Takes the tagNote of the first group row with the same level and columnIndex; a
+                // column without a title shows the empty-title text.
+                gridRow.Cells["tagNote"].Value = rows.Select(x => x.tagNote).FirstOrDefault() ?? Properties.Resources.EmptyTagNote;
 
                 // セル面を取得します
                 string cellFace = cellFaces[dsRow.cellIndex];

@@ -287,6 +287,12 @@ namespace MyLauncher.Forms
         {
             switch (effect)
             {
+                case TitleBarShortcutMenuEffect.GROUP_SETTING:
+                    editGroup(currentColumn);
+                    break;
+                case TitleBarShortcutMenuEffect.FIND:
+                    find();
+                    break;
                 case TitleBarShortcutMenuEffect.HIDE:
                     hideWindow();
                     break;
@@ -362,7 +368,49 @@ namespace MyLauncher.Forms
             Setting.Save();
         }
 
-        private void tag_TagEditSelect(object sender, EventArgs e) { }
+        private void tag_TagEditSelect(object sender, EventArgs e)
+        {
+            editGroup(Array.IndexOf(tags, sender));
+        }
+
+        // 現在のレベルの列のタイトルを編集する
+        private void editGroup(int column)
+        {
+            using (var dialog = new FrmGroupSetting(currentLevel, column))
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    showLevel(currentLevel);
+                }
+            }
+        }
+
+        // 検索して、選んだアイテムを実行する・フォルダを開く・そのレベルと列を表示する
+        private void find()
+        {
+            using (var dialog = new FrmFind())
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK || dialog.CurrentRowData == null)
+                {
+                    return;
+                }
+                ItemDataSet.ItemTableRow row = dialog.CurrentRowData;
+                switch (dialog.CurrentRunTarget)
+                {
+                    case FrmFind.RunTarget.RUN_PROGRAM:
+                        showLevel((int)row.level);
+                        doItem((int)row.cellIndex);
+                        break;
+                    case FrmFind.RunTarget.RUN_FOLDER:
+                        openFolder(row.path, (ItemType)row.type);
+                        break;
+                    case FrmFind.RunTarget.RUN_LEVEL_COLUMN:
+                        showLevel((int)row.level);
+                        setCurrentColumn((int)row.columnIndex);
+                        break;
+                }
+            }
+        }
 
         // ファイル、フォルダ、アドレス（テキスト）のドロップを受け付ける
         private void cell_DragEnter(object sender, DragEventArgs e)
@@ -441,12 +489,17 @@ namespace MyLauncher.Forms
             showLevel(currentLevel);
         }
 
-        // アイテムのプログラムがあるフォルダ（フォルダならそのフォルダ）を開く
         private void cell_CellOpenPathSelect(object sender, EventArgs e)
         {
             CellData data = itemMap.GetCellData(Array.IndexOf(cells, sender));
-            string program = SystemUtility.GetProgramFromCommandline(data.Path);
-            string folder = data.Type == ItemType.FOLDER ? program : Path.GetDirectoryName(program);
+            openFolder(data.Path, data.Type);
+        }
+
+        // アイテムのプログラムがあるフォルダ（フォルダならそのフォルダ）を開く
+        private void openFolder(string path, ItemType type)
+        {
+            string program = SystemUtility.GetProgramFromCommandline(path);
+            string folder = type == ItemType.FOLDER ? program : Path.GetDirectoryName(program);
             try
             {
                 Process.Start(folder);

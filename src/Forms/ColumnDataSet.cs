@@ -53,5 +53,13 @@ namespace MyLauncher.Forms.ColumnDataSetTableAdapters
         {
             return Fill(table, "SELECT * FROM ColumnTable WHERE columnIndex = @p0", columnIndex);
         }
+
+        public int UpdateQuery(int backgroundColor, int borderColor, int tagFaceColor, int tagNoteColor,
+            int cellFaceColor, int cellNoteColor, int currentCellColor, int columnIndex)
+        {
+            return Execute("UPDATE ColumnTable SET backgroundColor = @p0, borderColor = @p1, tagFaceColor = @p2, tagNoteColor = @p3, "
+                + "cellFaceColor = @p4, cellNoteColor = @p5, currentCellColor = @p6 WHERE columnIndex = @p7",
+                backgroundColor, borderColor, tagFaceColor, tagNoteColor, cellFaceColor, cellNoteColor, currentCellColor, columnIndex);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic;
 using MyLauncher.Forms.ColumnDataSetTableAdapters;
 using MyLauncher.Forms.GroupDataSetTableAdapters;
 using MyLauncher.Forms.ItemDataSetTableAdapters;
@@ -287,11 +288,30 @@ namespace MyLauncher.Forms
         {
             switch (effect)
             {
+                case TitleBarShortcutMenuEffect.USER_SETTING:
+                    editUserSetting();
+                    break;
+                case TitleBarShortcutMenuEffect.COLUMN_SETTING:
+                    using (var dialog = new FrmColumnSetting(currentColumn))
+                    {
+                        if (dialog.ShowDialog(this) == DialogResult.OK)
+                        {
+                            reloadColumns();
+                            applyColors();
+                        }
+                    }
+                    break;
                 case TitleBarShortcutMenuEffect.GROUP_SETTING:
                     editGroup(currentColumn);
                     break;
                 case TitleBarShortcutMenuEffect.FIND:
                     find();
+                    break;
+                case TitleBarShortcutMenuEffect.SAVE_THEME:
+                    saveTheme();
+                    break;
+                case TitleBarShortcutMenuEffect.LOAD_THEME:
+                    loadTheme();
                     break;
                 case TitleBarShortcutMenuEffect.HIDE:
                     hideWindow();
@@ -300,6 +320,91 @@ namespace MyLauncher.Forms
                     Close();
                     break;
             }
+        }
+
+        private void editUserSetting()
+        {
+            using (var dialog = new FrmUserSetting())
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    Setting.UserSetting = dialog.UserSetting;
+                    Setting.Save();
+                    applyUserSetting();
+                }
+            }
+        }
+
+        // 列の配色を読み直す
+        private void reloadColumns()
+        {
+            var columnTable = new ColumnDataSet.ColumnTableDataTable();
+            columnAdapter.Fill(columnTable);
+            groupMap.RemakeColumn(columnTable);
+        }
+
+        // フォント、枠、全列の配色をテーマとして保存する
+        private void saveTheme()
+        {
+            string name = Interaction.InputBox("テーマの名前", Text);
+            if (name.Length == 0)
+            {
+                return;
+            }
+            UserSetting setting = Setting.UserSetting;
+            var theme = new Theme.Theme
+            {
+                BorderWidth = setting.BorderWidth,
+                BorderRound = setting.BorderRound,
+                BorderMargin = setting.BorderMargin,
+                TagFaceFont = setting.TagFaceFont,
+                TagNoteFont = setting.TagNoteFont,
+                CellFaceFont = setting.CellFaceFont,
+                CellNoteFont = setting.CellNoteFont,
+            };
+            for (int i = 0; i < theme.ThemeColumns.Length; i++)
+            {
+                Theme.ThemeColumn column = theme.ThemeColumns[i];
+                column.BackColor = groupMap.GetBackgroundColor(i);
+                column.BorderColor = groupMap.GetBorderColor(i);
+                column.FocusColor = groupMap.GetCurrentCellColor(i);
+                column.Tag.FaceColor = groupMap.GetTagFaceColor(i);
+                column.Tag.NoteColor = groupMap.GetTagNoteColor(i);
+                column.Cell.FaceColor = groupMap.GetCellFaceColor(i);
+                column.Cell.NoteColor = groupMap.GetCellNoteColor(i);
+            }
+            theme.Serialize(name + ".xml");
+        }
+
+        // テーマフォルダのテーマを読み込み、設定と列の配色に反映する
+        private void loadTheme()
+        {
+            Theme.Theme theme;
+            using (var dialog = new OpenFileDialog { InitialDirectory = Theme.Theme.basePath, Filter = "テーマ (*.xml)|*.xml" })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                theme = Theme.Theme.Deserialize(dialog.FileName);
+            }
+            UserSetting setting = Setting.UserSetting;
+            setting.BorderWidth = theme.BorderWidth;
+            setting.BorderRound = theme.BorderRound;
+            setting.BorderMargin = theme.BorderMargin;
+            setting.TagFaceFont = theme.TagFaceFont;
+            setting.TagNoteFont = theme.TagNoteFont;
+            setting.CellFaceFont = theme.CellFaceFont;
+            setting.CellNoteFont = theme.CellNoteFont;
+            Setting.Save();
+            for (int i = 0; i < theme.ThemeColumns.Length; i++)
+            {
+                Theme.ThemeColumn column = theme.ThemeColumns[i];
+                columnAdapter.UpdateQuery(column.BackColor.ToArgb(), column.BorderColor.ToArgb(), column.Tag.FaceColor.ToArgb(),
+                    column.Tag.NoteColor.ToArgb(), column.Cell.FaceColor.ToArgb(), column.Cell.NoteColor.ToArgb(), column.FocusColor.ToArgb(), i);
+            }
+            reloadColumns();
+            applyUserSetting();
         }
 
         private void tag_MouseClick(object sender, MouseEventArgs e)

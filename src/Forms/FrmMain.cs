@@ -38,7 +38,6 @@ namespace MyLauncher.Forms
         [DllImport("user32.dll")]
         private static extern short GetAsyncKeyState(Keys key);
 
-        private readonly SystemSetting systemSetting = new SystemSetting();
         private readonly ItemTableTableAdapter itemAdapter = new ItemTableTableAdapter();
         private readonly GroupTableTableAdapter groupAdapter = new GroupTableTableAdapter();
         private readonly ColumnTableTableAdapter columnAdapter = new ColumnTableTableAdapter();
@@ -65,8 +64,8 @@ namespace MyLauncher.Forms
             columnAdapter.Fill(columnTable);
             groupMap = new GroupMap(columnTable, new GroupDataSet.GroupTableDataTable());
 
-            string[] tagFaces = KeyMap.getFaces(CategoryType.Column, systemSetting.ColCount);
-            tags = new Tag[systemSetting.ColCount];
+            string[] tagFaces = KeyMap.getFaces(CategoryType.Column, Setting.SystemSetting.ColCount);
+            tags = new Tag[Setting.SystemSetting.ColCount];
             for (int i = 0; i < tags.Length; i++)
             {
                 var tag = new Tag { TagFace = tagFaces[i] };
@@ -76,14 +75,14 @@ namespace MyLauncher.Forms
                 tags[i] = tag;
             }
 
-            string[] cellFaces = KeyMap.getFaces(CategoryType.Item, systemSetting.ColCount * systemSetting.RowCount);
+            string[] cellFaces = KeyMap.getFaces(CategoryType.Item, Setting.SystemSetting.ColCount * Setting.SystemSetting.RowCount);
             cells = new Cell[cellFaces.Length];
             for (int i = 0; i < cells.Length; i++)
             {
                 var cell = new Cell { CellFace = cellFaces[i] };
                 cell.SingleClick += (sender, e) => doItem(Array.IndexOf(cells, sender));
                 cell.CellDoSelect += (sender, e) => doItem(Array.IndexOf(cells, sender));
-                cell.CellSetCurrent += sender => setCurrentColumn(Array.IndexOf(cells, sender) % systemSetting.ColCount);
+                cell.CellSetCurrent += sender => setCurrentColumn(Array.IndexOf(cells, sender) % tags.Length);
                 cell.CellEditSelect += cell_CellEditSelect;
                 cell.CellDeleteSelect += cell_CellDeleteSelect;
                 cell.CellCopySelect += cell_CellCopySelect;
@@ -256,8 +255,13 @@ namespace MyLauncher.Forms
             }
             catch (Exception e)
             {
-                MessageBox.Show(this, Msg.Message(e.Message), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                showError(Msg.Message(e.Message));
             }
+        }
+
+        private void showError(string message)
+        {
+            MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void FrmMain_KeyDown(object sender, KeyEventArgs e)
@@ -611,7 +615,7 @@ namespace MyLauncher.Forms
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, Msg.Message(folder + "を開けません: " + ex.Message), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                showError(Msg.Message(folder + "を開けません: " + ex.Message));
             }
         }
 

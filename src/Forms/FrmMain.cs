@@ -80,7 +80,7 @@ namespace MyLauncher.Forms
             for (int i = 0; i < cells.Length; i++)
             {
                 var cell = new Cell { CellFace = cellFaces[i] };
-                cell.SingleClick += (sender, e) => doItem(Array.IndexOf(cells, sender));
+                cell.SingleClick += (sender, e) => { if (e.Button == MouseButtons.Left) doItem(Array.IndexOf(cells, sender)); };
                 cell.CellDoSelect += (sender, e) => doItem(Array.IndexOf(cells, sender));
                 cell.CellSetCurrent += sender => setCurrentColumn(Array.IndexOf(cells, sender) % tags.Length);
                 cell.CellEditSelect += cell_CellEditSelect;

@@ -130,6 +130,17 @@ namespace MyLauncher.Forms
                 FillWeight = 10,
             };
             grdFindResult.Columns.Add(cellIconColumn);
+            // An item stored without an icon reads back as DBNull, which the image cell cannot
+            // convert: it shows a blank image instead (null would show the missing-image mark).
+            var noIcon = new Bitmap(1, 1);
+            grdFindResult.CellFormatting += (grid, args) =>
+            {
+                if (args.ColumnIndex == cellIconColumn.Index && args.Value == DBNull.Value)
+                {
+                    args.Value = noIcon;
+                    args.FormattingApplied = true;
+                }
+            };
 
             // セルノートをバインド
             var cellNoteColumn = new DataGridViewTextBoxColumn()

@@ -48,15 +48,16 @@ namespace MyLauncher.Forms {
 
         public void updateFontSize() {
             //判定用のクラス
-            using (StringFormat sf = new StringFormat(StringFormat.GenericTypographic)) {
+            using (StringFormat sf = new StringFormat(StringFormat.GenericTypographic))
+            using (Graphics g = CreateGraphics()) {
                 //サイズを補正する
                 SizeF testRange = new SizeF(
                         this.Size.Width - this.Padding.Size.Width,
                         this.Size.Height - this.Padding.Size.Height);
-                //判定に使う文字
-                SizeF textSize = CreateGraphics().MeasureString(this.Text, this.Font, this.Width, sf);
                 //初期設定フォント
                 Font = new Font(Font.FontFamily, maxFontSize, Font.Style);
+                //判定に使う文字
+                SizeF textSize = g.MeasureString(this.Text, this.Font, this.Width, sf);
 
                 // Shrinks only while both width and height overflow; if only one does, sizeCompare
                 // gives 0, so the loop still runs, and it exits only when both fit.
@@ -69,11 +70,11 @@ namespace MyLauncher.Forms {
                     //現在のフォントサイズと、調整後のサイズを比較して、変わらないなら分割比の精度をあげるべき
                     float before = Font.Size;
                     // Scales by the tighter of the two ratios, e.g. 80/100 width and 20/25 height
-                    // both give 0.8, so 10pt becomes 8pt. The new font takes the family only, so
-                    // the style falls back to regular.
+                    // both give 0.8, so 10pt becomes 8pt. The new font keeps the style.
                     Font = new Font(
                         Font.FontFamily,
-                        Font.Size * adjust);
+                        Font.Size * adjust,
+                        Font.Style);
                     //特定のフォントにおいて、フォントを最小にしても表示しきれない場合（表示すべき文字数に対して枠サイズが小さすぎる場合）アルゴリズムが永久ループ運動に陥るのを避けます
                     float after = Font.Size;
                     // Stops when the size no longer drops, which happens when the text cannot fit
@@ -82,7 +83,7 @@ namespace MyLauncher.Forms {
 
                     // Measures again with the new font, wrapped at the full Width and not at the
                     // padded width.
-                    textSize = CreateGraphics().MeasureString(this.Text, this.Font, this.Width, sf);
+                    textSize = g.MeasureString(this.Text, this.Font, this.Width, sf);
                 }
             }
         }

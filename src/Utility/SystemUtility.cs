@@ -42,9 +42,9 @@ namespace MyLauncher.Utility
 
             // Tries ever-shorter prefixes of the space-split words, dropping one trailing word per
             // pass, so the longest existing path wins. For "C:\My App\a.exe -x" it tests "C:\My
-            // App\a.exe" before "C:\My". The loop starts at 1, so the full string is never
-            // retested here; that case was handled above.
-            for (int i = 1; i < request_args.Length; i++)
+            // App\a.exe" before "C:\My". The loop starts at 0, so the full string without its
+            // quotes is tested first.
+            for (int i = 0; i < request_args.Length; i++)
             {
                 string filepath = string.Join(" ", request_args, 0, request_args.Length - i);
 
@@ -72,9 +72,10 @@ namespace MyLauncher.Utility
         {
             string program = GetProgramFromCommandline(commandline);
 
-            // A null program means nothing on disk matched; a program equal to the whole input
-            // means there are no options to split off.
-            if(program is null || program.Equals(commandline))
+            // A null program means nothing on disk matched; a program equal to the whole input,
+            // once its placeholder is expanded and its quotes removed, means there are no options
+            // to split off.
+            if(program is null || program.Equals(TransliterationCommandLine(commandline).Replace("\"", "")))
             {
                 return null;
             }
@@ -165,8 +166,8 @@ namespace MyLauncher.Utility
             SHFILEINFO shfi = new SHFILEINFO();
 
             // Passing the directory attribute together with the path lets the shell return the
-            // folder icon. The returned handle is wrapped without copying, and Icon.FromHandle
-            // does not take ownership of it.
+            // folder icon. Icon.FromHandle does not take ownership of the returned handle, so the
+            // icon is copied and the handle destroyed.
             Win32.SHGetFileInfo(
                 path, 
                 /* FILE_ATTRIBUTE_DIRECTORY */ 0x10, 
@@ -174,7 +175,9 @@ namespace MyLauncher.Utility
                 (uint)Marshal.SizeOf(shfi),
                 Win32.SHGFI_ICON);
 
-            return Icon.FromHandle(shfi.hIcon);
+            Icon icon = (Icon)Icon.FromHandle(shfi.hIcon).Clone();
+            Win32.DestroyIcon(shfi.hIcon);
+            return icon;
         }
 
         public static Icon GetDefaultBrowserIcon()
@@ -202,6 +205,7 @@ namespace MyLauncher.Utility
             {
                 // Reads the key's default (unnamed) value, which holds the open command line.
                 string execCmdLine = (string)cmdLineKey.GetValue(String.Empty);
+                cmdLineKey.Close();
                 if (execCmdLine == null)
                 {
                     return path;
@@ -290,11 +294,11 @@ namespace MyLauncher.Utility
         {
             var f = new MemoryStream();
 
-            icon.ToBitmap().Save(f, System.Drawing.Imaging.ImageFormat.Png);
+            using (Bitmap bitmap = icon.ToBitmap())
+                bitmap.Save(f, System.Drawing.Imaging.ImageFormat.Png);
 
-            // GetBuffer returns the whole internal buffer, which can be longer than the PNG data
-            // written to it. Use ToArray when the exact length matters.
-            return f.GetBuffer();
+            // ToArray returns the PNG data alone, without the stream's unused capacity.
+            return f.ToArray();
         }
 
         private struct SHFILEINFO
@@ -326,6 +330,9 @@ namespace MyLauncher.Utility
                 ref SHFILEINFO psfi,
                 uint cbSizeFileInfo,
                 uint uFlags);
+
+            [DllImport("User32.dll")]
+            public static extern bool DestroyIcon(IntPtr hIcon);
         }
     }
 }

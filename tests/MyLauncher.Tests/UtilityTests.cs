@@ -20,6 +20,8 @@ namespace MyLauncher.Tests
             Assert.Equal("-a b", SystemUtility.GetOptionFromCommandline(program + " -a b"));
             Assert.Equal(program, SystemUtility.GetProgramFromCommandline("\"" + program + "\" -x"));
             Assert.Equal("-x", SystemUtility.GetOptionFromCommandline("\"" + program + "\" -x"));
+            Assert.Equal(program, SystemUtility.GetProgramFromCommandline("\"" + program + "\""));
+            Assert.Null(SystemUtility.GetOptionFromCommandline("\"" + program + "\""));
             Assert.Null(SystemUtility.GetProgramFromCommandline(Path.Combine(Folder, "missing") + " -x"));
         }
 

@@ -139,7 +139,7 @@ namespace MyLauncher.Theme
             // Path is used as given, while Serialize prefixes basePath, so callers must add
             // basePath themselves when loading a saved theme. DTDs are ignored and no external
             // resolver is used, so the file cannot pull in outside entities.
-            using (FileStream fs = new FileStream(path, FileMode.Open))
+            using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(Theme));
                 var settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };

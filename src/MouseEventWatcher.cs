@@ -103,7 +103,7 @@ namespace MyLauncher {
 			}
 
 			if(e.Message == MouseMessage.MUp) {
-				this.MiddleClicked(this, EventArgs.Empty);
+				this.MiddleClicked?.Invoke(this, EventArgs.Empty);
 			}
 		}
 

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace MyLauncher.Forms
@@ -332,7 +333,7 @@ namespace MyLauncher.Forms
                 MemoryStream ms = new MemoryStream();
                 // Always encoded as PNG, whatever format the icon was loaded from.
                 picIcon.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                return ms.GetBuffer();
+                return ms.ToArray();
             }
             set
             {
@@ -347,11 +348,20 @@ namespace MyLauncher.Forms
             }
         }
 
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         public Icon CellIcon
         {
             get
             {
-                return Icon.FromHandle(((Bitmap)picIcon.Image).GetHicon());
+                // Icon.FromHandle does not own the handle, so the icon is copied and, on Windows,
+                // the handle destroyed.
+                IntPtr hIcon = ((Bitmap)picIcon.Image).GetHicon();
+                Icon icon = (Icon)Icon.FromHandle(hIcon).Clone();
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    DestroyIcon(hIcon);
+                return icon;
             }
             set
             {
@@ -434,7 +444,8 @@ namespace MyLauncher.Forms
         public void updateView()
         {
             // Draws at once on a fresh Graphics, then Refresh repaints through OnPaint.
-            drawBorder(this.CreateGraphics());
+            using (Graphics g = this.CreateGraphics())
+                drawBorder(g);
             this.Refresh();
         }
 
@@ -460,6 +471,7 @@ namespace MyLauncher.Forms
                 this.Height - (limit * 2), 
                 userSetting.BorderRound, 
                 pen);
+            pen.Dispose();
         }
 
         // 子供がダブルクリックされたときのイベントハンドラ

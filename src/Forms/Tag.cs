@@ -159,6 +159,7 @@ namespace MyLauncher.Forms {
             var g = CreateGraphics();
             drawBack(g);
             drawBorder(g);
+            g.Dispose();
             Refresh();
         }
         private void drawBorder (Graphics g) {
@@ -174,6 +175,7 @@ namespace MyLauncher.Forms {
             Drawer.DrawRoundRectangle(g, setting.BorderMargin, setting.BorderMargin,
                     Width - setting.BorderMargin * 2, Height - setting.BorderMargin * 2,
                     setting.BorderRound, borderPen);
+            borderPen.Dispose();
         }
         private void drawBack (Graphics g) {
             //標準
@@ -183,6 +185,7 @@ namespace MyLauncher.Forms {
             Drawer.DrawRoundFillRectangle(g, setting.BorderMargin, setting.BorderMargin,
                 Width - setting.BorderMargin * 2, Height - setting.BorderMargin * 2,
                 setting.BorderRound, brush);
+            brush.Dispose();
         }
 
         private void child_DoubleClick (object sender, MouseEventArgs args) {

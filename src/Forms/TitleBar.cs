@@ -138,7 +138,8 @@ namespace MyLauncher.Forms
         /// </summary>
         public void updateView()
         {
-            this.drawBorder(this.CreateGraphics());
+            using (Graphics g = this.CreateGraphics())
+                this.drawBorder(g);
             this.Refresh();
         }
 
@@ -186,6 +187,7 @@ namespace MyLauncher.Forms
                     this.Height - setting.BorderMargin * 2, 
                     setting.BorderRound,
                     pen);
+                pen.Dispose();
             }
         }
 

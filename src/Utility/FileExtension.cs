@@ -21,7 +21,7 @@ namespace MyLauncher.Utility
         {
             if (SystemUtility.IsUrl(fileName))
             {
-                return SystemUtility.GetDefaultBrowserExePath();
+                return SystemUtility.GetDefaultBrowserExePath() ?? string.Empty;
             }
 
             // Path.GetExtension returns an empty string when there is no extension. The text is
@@ -48,7 +48,7 @@ namespace MyLauncher.Utility
                     }
                     break;
                 case EXTENTION_URL:
-                    return SystemUtility.GetDefaultBrowserExePath();
+                    return SystemUtility.GetDefaultBrowserExePath() ?? string.Empty;
             }
 
             // 拡張子 -> Shell

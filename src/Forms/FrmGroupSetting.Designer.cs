@@ -17,7 +17,7 @@ namespace MyLauncher.Forms
         {
             this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
-            this.lblTagNote = new System.Windows.Forms.TextBox();
+            this.txtTagNote = new System.Windows.Forms.TextBox();
             this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.groupDataSet = new GroupDataSet();
             this.btnOk = new System.Windows.Forms.Button();
@@ -47,16 +47,16 @@ namespace MyLauncher.Forms
             this.label1.TabIndex = 0;
             this.label1.Text = "タイトル:";
             // 
-            // lblTagNote
+            // txtTagNote
             // 
-            this.lblTagNote.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "tagNote", true));
-            this.lblTagNote.Location = new System.Drawing.Point(109, 42);
-            this.lblTagNote.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.lblTagNote.MaxLength = 128;
-            this.lblTagNote.Name = "lblTagNote";
-            this.lblTagNote.Size = new System.Drawing.Size(429, 25);
-            this.lblTagNote.TabIndex = 1;
-            this.lblTagNote.Text = "未設定";
+            this.txtTagNote.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "tagNote", true));
+            this.txtTagNote.Location = new System.Drawing.Point(109, 42);
+            this.txtTagNote.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.txtTagNote.MaxLength = 128;
+            this.txtTagNote.Name = "txtTagNote";
+            this.txtTagNote.Size = new System.Drawing.Size(429, 25);
+            this.txtTagNote.TabIndex = 1;
+            this.txtTagNote.Text = "未設定";
             // 
             // bindingSource
             // 
@@ -177,7 +177,7 @@ namespace MyLauncher.Forms
             this.Controls.Add(this.label5);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOk);
-            this.Controls.Add(this.lblTagNote);
+            this.Controls.Add(this.txtTagNote);
             this.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("メイリオ", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
@@ -195,7 +195,7 @@ namespace MyLauncher.Forms
         }
 
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox lblTagNote;
+        private System.Windows.Forms.TextBox txtTagNote;
         private System.Windows.Forms.Button btnOk;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.ColorDialog dlgColor;

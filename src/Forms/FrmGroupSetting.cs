@@ -38,7 +38,7 @@ namespace MyLauncher.Forms
 
             // アップデートクエリ
             if (groupTableAdapter.UpdateQuery(
-                    lblTagNote.Text, 
+                    txtTagNote.Text, 
                     0,
                     0,
                     0,
@@ -54,7 +54,7 @@ namespace MyLauncher.Forms
                 groupTableAdapter.InsertQuery(
                     currentLevel,
                     currentColumn,
-                    lblTagNote.Text,
+                    txtTagNote.Text,
                     0,
                     0,
                     0,

@@ -110,7 +110,7 @@ namespace MyLauncher.Forms
             grdFindResult.Columns.Add(tagNoteColumn);
 
             // セルラベルをバインドしない独自の列として作成
-            var cellIndexColumn = new DataGridViewTextBoxColumn()
+            var cellFaceColumn = new DataGridViewTextBoxColumn()
             {
                 Name = "cellFace",
                 HeaderText = "セル",
@@ -118,7 +118,7 @@ namespace MyLauncher.Forms
                 FillWeight = 10,
                 DefaultCellStyle = { Alignment = DataGridViewContentAlignment.MiddleCenter },
             };
-            grdFindResult.Columns.Add(cellIndexColumn);
+            grdFindResult.Columns.Add(cellFaceColumn);
 
             // 画像表示領域をバインド
             var cellIconColumn = new DataGridViewImageColumn()

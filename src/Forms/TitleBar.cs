@@ -203,21 +203,21 @@ namespace MyLauncher.Forms
                 mouseDownPoint = e.Location;
                 // True here means the drag is allowed; with no subscribers every left press allows
                 // it.
-                bool cancel = true;
+                bool canMove = true;
 
                 var args = new DAndDMovingEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta, false);
 
                 // 移動許可を取る
-                if (this.DAndDMoving != null && cancel)
+                if (this.DAndDMoving != null && canMove)
                 {
                     this.DAndDMoving(this, args);
                     if (args.Cancel)
                     {
-                        cancel = false;
+                        canMove = false;
                     }
                 }
 
-                this.dAndDMoveFlag = cancel;            
+                this.dAndDMoveFlag = canMove;            
                 this.isMoved = false;
             }
             base.OnMouseDown(e);
@@ -362,7 +362,7 @@ namespace MyLauncher.Forms
             // 
             // mlblHide
             // 
-            this.mlblHide.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.mlblHide.BackColor = System.Drawing.Color.FromArgb(0, 0, 0, 0);
             this.mlblHide.Dock = System.Windows.Forms.DockStyle.Right;
             this.mlblHide.Font = new System.Drawing.Font("メイリオ", 15F);
             this.mlblHide.Location = new System.Drawing.Point(100, 0);
@@ -376,7 +376,7 @@ namespace MyLauncher.Forms
             // 
             // mlblLevel
             // 
-            this.mlblLevel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.mlblLevel.BackColor = System.Drawing.Color.FromArgb(0, 0, 0, 0);
             this.mlblLevel.ContextMenuStrip = this.levelShortcutMenu;
             this.mlblLevel.Dock = System.Windows.Forms.DockStyle.Right;
             this.mlblLevel.Font = new System.Drawing.Font("MS UI Gothic", 1F);

@@ -107,8 +107,6 @@ namespace MyLauncher.Utility
             }
             string src = GetRefferingSource(path);
 
-            File.Exists(src);
-
             return File.Exists(src);
         }
 
@@ -170,7 +168,7 @@ namespace MyLauncher.Utility
             // icon is copied and the handle destroyed.
             Win32.SHGetFileInfo(
                 path, 
-                /* FILE_ATTRIBUTE_DIRECTORY */ 0x10, 
+                (uint)FileAttributes.Directory,
                 ref shfi,
                 (uint)Marshal.SizeOf(shfi),
                 Win32.SHGFI_ICON);
@@ -254,9 +252,9 @@ namespace MyLauncher.Utility
                 return null;
             }
 
-            var k = (IWshRuntimeLibrary.WshShell)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")));
+            var shell = (IWshRuntimeLibrary.WshShell)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("72C24DD5-D70A-438B-8A42-98424B88AFB8")));
 
-            IWshRuntimeLibrary.IWshShortcut wShortcut = (IWshRuntimeLibrary.IWshShortcut)k.CreateShortcut(path);
+            IWshRuntimeLibrary.IWshShortcut wShortcut = (IWshRuntimeLibrary.IWshShortcut)shell.CreateShortcut(path);
 
             // A shortcut with no working directory returns its target unchanged. Otherwise a
             // target that is missing on disk has " (x86)" removed, and that altered path is

@@ -130,7 +130,7 @@ namespace MyLauncher.Map
                 return null;
             }
             // The stored type number is cast to ItemType without a range check.
-            return new CellData(item.cellNote, item.cellIcon, item.path, (ItemType)(int)item.type);
+            return new CellData(item.cellNote, item.cellIcon, item.path, (ItemType)item.type);
         }
     }
 }

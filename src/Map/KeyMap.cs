@@ -47,7 +47,7 @@ namespace MyLauncher.Map
         public Forms.CategoryType getCategory(int keyCode)
         {
             // Indexing throws KeyNotFoundException for an unknown key; check isContain first.
-            return (Forms.CategoryType)(int)map[keyCode].category;
+            return (Forms.CategoryType)map[keyCode].category;
         }
 
         // 個数情報を返す
